@@ -1,0 +1,100 @@
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+using System.IO;
+using System.IO.Compression;
+using System.Net;
+using System.Reflection;
+using System.Diagnostics;
+
+namespace Hyper_Crypt_Updater
+{
+    public partial class Updater_Main : Form
+    {
+        private bool dlFailed = false;
+        private string newVersion;
+        private static WebClient client = new WebClient();
+
+        public Updater_Main()
+        {
+            InitializeComponent();
+
+            try
+            {
+                //Retrieve version of current exe
+                Version currentVersion = new Version(FileVersionInfo.GetVersionInfo("Hyper Crypt.exe").ProductVersion);
+
+                //Download version check file
+                client.DownloadFile("https://updates.example/HC.version", "HC.version");
+
+                //Assigns version from downloaded version check file to a string
+                using (StreamReader file = new StreamReader("HC.version"))
+                { newVersion = file.ReadLine(); }
+
+                //Compare version check file to current version and display results
+                Version updateVersion = new Version(newVersion);
+                File.Delete("HC.version");
+                if (currentVersion < updateVersion)
+                {
+                    newVersionLabel.Visible = true;
+                    newVersionLabelNum.Text = newVersion;
+                    newVersionLabelNum.Visible = true;
+                    downloadButton.Text = "Update";
+                }
+                else
+                {
+                    upToDateLabel.Visible = true;
+                    downloadButton.Visible = false;
+                }
+            }
+            catch (Exception improvedErrorCatchException)
+            {
+                MessageBox.Show("Failed to retrieve version info. \n \n" + improvedErrorCatchException, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+        }
+
+        private void checkButton_Click(object sender, EventArgs e)
+        {
+            //Run the update if there is no update already in progress
+            if (!updateWorker.IsBusy)
+            { updateWorker.RunWorkerAsync(); }
+            else
+            { MessageBox.Show("Worker is busy! Wait for the current task to complete.", "Busy!", MessageBoxButtons.OK, MessageBoxIcon.Warning); }
+        }
+
+        private void updateWorker_DoWork(object sender, DoWorkEventArgs e)
+        {
+            try
+            {
+                //Download
+                client.DownloadFile("https://updates.example/HCDL.zip", "Hyper Crypt.zip");
+
+                //Delete old files
+                File.Delete("Hyper Crypt.exe");
+                File.Delete("Manual.pdf");
+
+                //Extract new files
+                ZipFile.ExtractToDirectory("Hyper Crypt.zip", Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location));
+
+                //Delete zip
+                File.Delete("Hyper Crypt.zip");
+            }
+            catch (Exception improvedErrorCatchException)
+            {
+                dlFailed = true;
+                MessageBox.Show("Update failed!\n \n" + improvedErrorCatchException, "Failed!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        public void updateWorker_Complete(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (dlFailed == false)
+            {
+                MessageBox.Show("Download complete!", "Complete!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                Application.Exit();
+            }
+            else
+            { dlFailed = false; }
+        }
+    }
+}
