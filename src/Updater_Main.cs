@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Configuration;
 using System.Windows.Forms;
 using System.IO;
 using System.IO.Compression;
@@ -14,6 +15,7 @@ namespace Hyper_Crypt_Updater
         private bool dlFailed = false;
         private string newVersion;
         private static WebClient client = new WebClient();
+        private static string updateServer = ConfigurationManager.AppSettings["UpdateServer"];
 
         public Updater_Main()
         {
@@ -25,7 +27,7 @@ namespace Hyper_Crypt_Updater
                 Version currentVersion = new Version(FileVersionInfo.GetVersionInfo("Hyper Crypt.exe").ProductVersion);
 
                 //Download version check file
-                client.DownloadFile("https://updates.example/HC.version", "HC.version");
+                client.DownloadFile(updateServer + "HC.version", "HC.version");
 
                 //Assigns version from downloaded version check file to a string
                 using (StreamReader file = new StreamReader("HC.version"))
@@ -67,7 +69,7 @@ namespace Hyper_Crypt_Updater
             try
             {
                 //Download
-                client.DownloadFile("https://updates.example/HCDL.zip", "Hyper Crypt.zip");
+                client.DownloadFile(updateServer + "HCDL.zip", "Hyper Crypt.zip");
 
                 //Delete old files
                 File.Delete("Hyper Crypt.exe");

@@ -1,0 +1,85 @@
+using System;
+using System.IO;
+using System.IO.Compression;
+using System.Windows.Forms;
+using Hyper_Crypt_Updater;
+using Xunit;
+
+namespace Hyper_Crypt_Updater.Tests
+{
+    // The updater works in the working folder and extracts beside its own exe: both are this output folder,
+    // where the stand-in main program is built at version 1.0.0. UpdateServer points at its folder "server".
+    public class UpdaterTests : IDisposable
+    {
+        private readonly byte[] mainProgram;
+
+        public UpdaterTests()
+        {
+            Environment.CurrentDirectory = Path.GetDirectoryName(typeof(Updater_Main).Assembly.Location);
+            mainProgram = File.ReadAllBytes("Hyper Crypt.exe");
+            Directory.CreateDirectory("server");
+        }
+
+        public void Dispose()
+        {
+            File.WriteAllBytes("Hyper Crypt.exe", mainProgram);
+            File.Delete("Manual.pdf");
+            Directory.Delete("server", true);
+        }
+
+        private Updater_Main Check(string version)
+        {
+            File.WriteAllText("server/HC.version", version);
+            Updater_Main updater = new Updater_Main();
+            updater.Show();
+            return updater;
+        }
+
+        [Fact]
+        public void NewerVersionOffersUpdate()
+        {
+            using (Updater_Main updater = Check("1.2.0.0"))
+            {
+                Assert.Equal("1.2.0.0", updater.Controls["newVersionLabelNum"].Text);
+                Assert.True(updater.Controls["newVersionLabel"].Visible);
+                Assert.Equal("Update", updater.downloadButton.Text);
+                Assert.True(updater.downloadButton.Visible);
+                Assert.False(updater.Controls["upToDateLabel"].Visible);
+            }
+            Assert.False(File.Exists("HC.version"));
+        }
+
+        [Fact]
+        public void SameVersionIsUpToDate()
+        {
+            using (Updater_Main updater = Check("1.0.0"))
+            {
+                Assert.True(updater.Controls["upToDateLabel"].Visible);
+                Assert.False(updater.downloadButton.Visible);
+                Assert.False(updater.Controls["newVersionLabel"].Visible);
+            }
+        }
+
+        [Fact]
+        public void UpdateReplacesMainProgramAndManual()
+        {
+            File.WriteAllText("Manual.pdf", "old manual");
+            Directory.CreateDirectory("server/new");
+            File.WriteAllText("server/new/Hyper Crypt.exe", "new program");
+            File.WriteAllText("server/new/Manual.pdf", "new manual");
+            ZipFile.CreateFromDirectory("server/new", "server/HCDL.zip");
+            using (Updater_Main updater = Check("1.2.0.0"))
+            {
+                //Keep the "Download complete!" box and the exit out of the test
+                updater.updateWorker.RunWorkerCompleted -= updater.updateWorker_Complete;
+                updater.updateWorker.RunWorkerAsync();
+                DateTime end = DateTime.Now.AddSeconds(30);
+                while (updater.updateWorker.IsBusy && DateTime.Now < end)
+                { Application.DoEvents(); }
+            }
+            Assert.Equal("new program", File.ReadAllText("Hyper Crypt.exe"));
+            Assert.Equal("new manual", File.ReadAllText("Manual.pdf"));
+            Assert.False(File.Exists("Hyper Crypt.zip"));
+        }
+    }
+}
