@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.IO.Compression;
 using System.Windows.Forms;
-using Hyper_Crypt_Updater;
 using Xunit;
 
 namespace Hyper_Crypt_Updater.Tests
