@@ -16,6 +16,7 @@ namespace Hyper_Crypt_Updater
         private string newVersion;
         private static WebClient client = new WebClient();
         private static string updateServer = ConfigurationManager.AppSettings["UpdateServer"];
+        private static string updaterFolder = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
 
         public Updater_Main()
         {
@@ -24,7 +25,7 @@ namespace Hyper_Crypt_Updater
             try
             {
                 //Retrieve version of current exe
-                Version currentVersion = new Version(FileVersionInfo.GetVersionInfo("Hyper Crypt.exe").ProductVersion);
+                Version currentVersion = new Version(FileVersionInfo.GetVersionInfo(Path.Combine(updaterFolder, "Hyper Crypt.exe")).ProductVersion);
 
                 //Download version check file
                 client.DownloadFile(updateServer + "HC.version", "HC.version");
@@ -71,12 +72,22 @@ namespace Hyper_Crypt_Updater
                 //Download
                 client.DownloadFile(updateServer + "HCDL.zip", "Hyper Crypt.zip");
 
-                //Delete old files
-                File.Delete("Hyper Crypt.exe");
-                File.Delete("Manual.pdf");
+                //Extract new files to a temporary folder first, so that a failed extraction leaves the old files in place
+                string newFiles = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+                ZipFile.ExtractToDirectory("Hyper Crypt.zip", newFiles);
 
-                //Extract new files
-                ZipFile.ExtractToDirectory("Hyper Crypt.zip", Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location));
+                //Delete old files
+                File.Delete(Path.Combine(updaterFolder, "Hyper Crypt.exe"));
+                File.Delete(Path.Combine(updaterFolder, "Manual.pdf"));
+
+                //Copy new files over
+                foreach (string file in Directory.GetFiles(newFiles, "*", SearchOption.AllDirectories))
+                {
+                    string newFile = updaterFolder + file.Substring(newFiles.Length);
+                    Directory.CreateDirectory(Path.GetDirectoryName(newFile));
+                    File.Copy(file, newFile, true);
+                }
+                Directory.Delete(newFiles, true);
 
                 //Delete zip
                 File.Delete("Hyper Crypt.zip");

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.IO.Compression;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -59,6 +60,26 @@ namespace Hyper_Crypt_Updater.Tests
             }
         }
 
+        // Runs the update as the button does, and closes the "Update failed!" box if one opens
+        // (Mono adds and removes open forms under a lock on their collection)
+        private static void Update(Updater_Main updater)
+        {
+            updater.updateWorker.RunWorkerAsync();
+            DateTime end = DateTime.Now.AddSeconds(30);
+            while (updater.updateWorker.IsBusy && DateTime.Now < end)
+            {
+                Form[] forms;
+                lock (Application.OpenForms)
+                { forms = Application.OpenForms.Cast<Form>().ToArray(); }
+                foreach (Form form in forms)
+                {
+                    if (form != updater && form.Visible)
+                    { form.Invoke(new Action(form.Close)); }
+                }
+                Application.DoEvents();
+            }
+        }
+
         [Fact]
         public void UpdateReplacesMainProgramAndManual()
         {
@@ -67,14 +88,20 @@ namespace Hyper_Crypt_Updater.Tests
             File.WriteAllText("server/new/Hyper Crypt.exe", "new program");
             File.WriteAllText("server/new/Manual.pdf", "new manual");
             ZipFile.CreateFromDirectory("server/new", "server/HCDL.zip");
+            byte[] zip = File.ReadAllBytes("server/HCDL.zip");
             using (Updater_Main updater = Check("1.2.0.0"))
             {
                 //Keep the "Download complete!" box and the exit out of the test
                 updater.updateWorker.RunWorkerCompleted -= updater.updateWorker_Complete;
-                updater.updateWorker.RunWorkerAsync();
-                DateTime end = DateTime.Now.AddSeconds(30);
-                while (updater.updateWorker.IsBusy && DateTime.Now < end)
-                { Application.DoEvents(); }
+
+                //A cut-off download fails and leaves the old files in place
+                File.WriteAllBytes("server/HCDL.zip", zip.Take(zip.Length / 2).ToArray());
+                Update(updater);
+                Assert.Equal(mainProgram, File.ReadAllBytes("Hyper Crypt.exe"));
+                Assert.Equal("old manual", File.ReadAllText("Manual.pdf"));
+
+                File.WriteAllBytes("server/HCDL.zip", zip);
+                Update(updater);
             }
             Assert.Equal("new program", File.ReadAllText("Hyper Crypt.exe"));
             Assert.Equal("new manual", File.ReadAllText("Manual.pdf"));
