@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Hyper_Crypt_Updater.Tests
 {
-    // The updater works in the working folder and extracts beside its own exe: both are this output folder,
+    // The updater downloads into the working folder and replaces files beside its own exe: both are this output folder,
     // where the stand-in main program is built at version 1.0.0. UpdateServer points at its folder "server".
     public class UpdaterTests : IDisposable
     {
