@@ -34,7 +34,7 @@ namespace Hyper_Crypt_Updater
             this.downloadButton.TabIndex = 0;
             this.downloadButton.Text = "Download";
             this.downloadButton.UseVisualStyleBackColor = false;
-            this.downloadButton.Click += new System.EventHandler(this.checkButton_Click);
+            this.downloadButton.Click += new System.EventHandler(this.downloadButton_Click);
             // 
             // updateWorker
             // 

@@ -56,7 +56,7 @@ namespace Hyper_Crypt_Updater
             }
         }
 
-        private void checkButton_Click(object sender, EventArgs e)
+        private void downloadButton_Click(object sender, EventArgs e)
         {
             //Run the update if there is no update already in progress
             if (!updateWorker.IsBusy)
