@@ -50,9 +50,9 @@ namespace Hyper_Crypt_Updater
                     downloadButton.Visible = false;
                 }
             }
-            catch (Exception improvedErrorCatchException)
+            catch (Exception ex)
             {
-                MessageBox.Show("Failed to retrieve version info. \n \n" + improvedErrorCatchException, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show("Failed to retrieve version info. \n \n" + ex, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
@@ -92,10 +92,10 @@ namespace Hyper_Crypt_Updater
                 //Delete zip
                 File.Delete("Hyper Crypt.zip");
             }
-            catch (Exception improvedErrorCatchException)
+            catch (Exception ex)
             {
                 dlFailed = true;
-                MessageBox.Show("Update failed!\n \n" + improvedErrorCatchException, "Failed!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("Update failed!\n \n" + ex, "Failed!", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
